@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Compatibility.VB6;
-using Microsoft.VisualBasic.CompilerServices;
-using AxHost = System.Windows.Forms.AxHost;
 namespace AxUpDownArray
 {
 	/// <summary>
