@@ -248,9 +248,7 @@ namespace AxUpDownArray
 			bool CanExtend = false;
 			if (target is AxComCtl2.AxUpDown)
 			{
-				// GetObjectValue copies the target if it is a boxed value type; for a control
-				// reference it passes the object through as is.
-				CanExtend = base.BaseCanExtend(RuntimeHelpers.GetObjectValue(target));
+				CanExtend = base.BaseCanExtend(target);
 			}
 			return CanExtend;
 		}
@@ -324,7 +322,7 @@ namespace AxUpDownArray
 			// The cast throws InvalidCastException for anything other than an AxUpDown, which
 			// CanExtend and GetControlInstanceType are meant to keep out.
 			AxComCtl2.AxUpDown ctl = (AxComCtl2.AxUpDown) o;
-			base.HookUpControlEvents(RuntimeHelpers.GetObjectValue(o));
+			base.HookUpControlEvents(o);
 			if (ChangeEvent != null)
 			{
 				ctl.Change += new System.EventHandler(HandleChange);
@@ -385,7 +383,7 @@ namespace AxUpDownArray
 		{
 			if (ChangeEvent != null)
 			{
-				ChangeEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				ChangeEvent(sender, e);
 			}
 		}
 		
@@ -393,7 +391,7 @@ namespace AxUpDownArray
 		{
 			if (DownClickEvent != null)
 			{
-				DownClickEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				DownClickEvent(sender, e);
 			}
 		}
 		
@@ -401,7 +399,7 @@ namespace AxUpDownArray
 		{
 			if (UpClickEvent != null)
 			{
-				UpClickEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				UpClickEvent(sender, e);
 			}
 		}
 		
@@ -409,7 +407,7 @@ namespace AxUpDownArray
 		{
 			if (MouseDownEventEvent != null)
 			{
-				MouseDownEventEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				MouseDownEventEvent(sender, e);
 			}
 		}
 		
@@ -417,7 +415,7 @@ namespace AxUpDownArray
 		{
 			if (MouseMoveEventEvent != null)
 			{
-				MouseMoveEventEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				MouseMoveEventEvent(sender, e);
 			}
 		}
 		
@@ -425,7 +423,7 @@ namespace AxUpDownArray
 		{
 			if (MouseUpEventEvent != null)
 			{
-				MouseUpEventEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				MouseUpEventEvent(sender, e);
 			}
 		}
 		
@@ -433,7 +431,7 @@ namespace AxUpDownArray
 		{
 			if (OLEStartDragEvent != null)
 			{
-				OLEStartDragEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLEStartDragEvent(sender, e);
 			}
 		}
 		
@@ -441,7 +439,7 @@ namespace AxUpDownArray
 		{
 			if (OLEGiveFeedbackEvent != null)
 			{
-				OLEGiveFeedbackEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLEGiveFeedbackEvent(sender, e);
 			}
 		}
 		
@@ -449,7 +447,7 @@ namespace AxUpDownArray
 		{
 			if (OLESetDataEvent != null)
 			{
-				OLESetDataEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLESetDataEvent(sender, e);
 			}
 		}
 		
@@ -457,7 +455,7 @@ namespace AxUpDownArray
 		{
 			if (OLECompleteDragEvent != null)
 			{
-				OLECompleteDragEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLECompleteDragEvent(sender, e);
 			}
 		}
 		
@@ -465,7 +463,7 @@ namespace AxUpDownArray
 		{
 			if (OLEDragOverEvent != null)
 			{
-				OLEDragOverEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLEDragOverEvent(sender, e);
 			}
 		}
 		
@@ -473,7 +471,7 @@ namespace AxUpDownArray
 		{
 			if (OLEDragDropEvent != null)
 			{
-				OLEDragDropEvent(RuntimeHelpers.GetObjectValue(sender), e);
+				OLEDragDropEvent(sender, e);
 			}
 		}
 	}
