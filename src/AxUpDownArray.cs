@@ -245,12 +245,11 @@ namespace AxUpDownArray
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]public bool CanExtend(System.Object target)
 		{
-			bool CanExtend = false;
 			if (target is AxComCtl2.AxUpDown)
 			{
-				CanExtend = base.BaseCanExtend(target);
+				return base.BaseCanExtend(target);
 			}
-			return CanExtend;
+			return false;
 		}
 		
 		/// <summary>
@@ -259,8 +258,7 @@ namespace AxUpDownArray
 		/// </summary>
 		public short GetIndex(AxComCtl2.AxUpDown o)
 		{
-			short GetIndex = base.BaseGetIndex(o);
-			return GetIndex;
+			return base.BaseGetIndex(o);
 		}
 		
 		/// <summary>
@@ -278,8 +276,7 @@ namespace AxUpDownArray
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]public bool ShouldSerializeIndex(AxComCtl2.AxUpDown o)
 		{
-			bool ShouldSerializeIndex = base.BaseShouldSerializeIndex(o);
-			return ShouldSerializeIndex;
+			return base.BaseShouldSerializeIndex(o);
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]public void ResetIndex(AxComCtl2.AxUpDown o)
@@ -295,8 +292,7 @@ namespace AxUpDownArray
 		{
 			get
 			{
-				AxComCtl2.AxUpDown result = (AxComCtl2.AxUpDown) (base.BaseGetItem(Index));
-				return result;
+				return (AxComCtl2.AxUpDown) base.BaseGetItem(Index);
 			}
 		}
 		
@@ -306,8 +302,7 @@ namespace AxUpDownArray
 		/// </summary>
 		protected override System.Type GetControlInstanceType()
 		{
-			System.Type GetControlInstanceType = typeof(AxComCtl2.AxUpDown);
-			return GetControlInstanceType;
+			return typeof(AxComCtl2.AxUpDown);
 		}
 		
 		/// <summary>
